@@ -67,9 +67,9 @@ static class Program
 		for(int i = 0; i < 3; i++){
 			Frame();
 		}
-		Console.WriteLine("Floating text after its rise at (" + text.transform.localPosition.x + ", " + text.transform.localPosition.y + ")");
+		Console.WriteLine("Floating text after its rise at " + At(text));
 		floatingText.OnEnd();
-		Console.WriteLine("Floating text after OnEnd at (" + text.transform.localPosition.x + ", " + text.transform.localPosition.y + "), active: " + text.activeSelf);
+		Console.WriteLine("Floating text after OnEnd at " + At(text) + ", active: " + text.activeSelf);
 
 		Console.WriteLine("AppleTangle.Data(): " + AppleTangle.Data().Length + " bytes");
 		Console.WriteLine("GooglePlayTangle.Data(): " + GooglePlayTangle.Data().Length + " bytes");
@@ -83,9 +83,14 @@ static class Program
 		bool shown = button.buttonObject.activeSelf;
 		Time.Step(1);
 		if(button.buttonObject.activeSelf && !shown){
-			Console.WriteLine("t=" + Time.time + " button appears at (" + button.buttonObject.transform.localPosition.x + ", " + button.buttonObject.transform.localPosition.y + ")");
+			Console.WriteLine("t=" + Time.time + " button appears at " + At(button.buttonObject));
 		}else if(shown && !button.buttonObject.activeSelf){
 			Console.WriteLine("t=" + Time.time + " button hides");
 		}
+	}
+
+	static string At(GameObject go)
+	{
+		return "(" + go.transform.localPosition.x + ", " + go.transform.localPosition.y + ")";
 	}
 }
