@@ -7,11 +7,30 @@ using System.Reflection;
 
 namespace UnityEngine
 {
+#pragma warning disable CS0660, CS0661
 	public class Object
 	{
+		bool destroyed;
+
 		public static T FindObjectOfType<T>() where T : Object
 		{
-			return GameObject.Live().OfType<T>().FirstOrDefault();
+			return GameObject.Live().OfType<T>().FirstOrDefault(o => !o.destroyed);
+		}
+
+		public static void Destroy(Object obj)
+		{
+			obj.destroyed = true;
+		}
+
+		// As in the engine, a destroyed object compares equal to null.
+		public static bool operator ==(Object a, Object b)
+		{
+			return ReferenceEquals(a, b) || (a is null || a.destroyed) && (b is null || b.destroyed);
+		}
+
+		public static bool operator !=(Object a, Object b)
+		{
+			return !(a == b);
 		}
 	}
 

@@ -59,6 +59,9 @@ public class PowerupTests : IDisposable
 	{
 		Time.Step(1);
 		Assert.Same(boost, ScholarEpBoostController.Instance);
+		UnityEngine.Object.Destroy(boost);
+		ScholarEpBoostController reloaded = scene[3].AddComponent<ScholarEpBoostController>();
+		Assert.Same(reloaded, ScholarEpBoostController.Instance);
 	}
 
 	[Theory]

@@ -13,8 +13,8 @@ public class BasePowerupController<T> : MonoBehaviour
 	static protected T _instance;
 	static public T Instance{
 		get{
-			// Caches the first found object; stays null until one exists in the scene.
-			return _instance ?? (_instance = FindObjectOfType<T>());
+			// Caches the found object until it is destroyed; stays null until one exists in the scene.
+			return _instance != null ? _instance : (_instance = FindObjectOfType<T>());
 		}
 	}
 
@@ -86,6 +86,7 @@ public class BasePowerupController<T> : MonoBehaviour
 	{
 		Debug.Log("DeleteUnlockStatus called");
 		this.unlocked = false;
+		appearTimer.Stop();
 		PlayerPrefs.DeleteKey(saveKeystring);	
 	}
 
