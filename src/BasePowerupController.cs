@@ -75,10 +75,10 @@ public class BasePowerupController<T> : MonoBehaviour
 		}
 	}
 
-	public void SetUnlockStatus(bool temp)
+	public void SetUnlockStatus(bool unlocked)
 	{
-		Debug.Log("Set Unlock Status Called" + temp);
-		this.unlocked = temp;
+		Debug.Log("Set Unlock Status Called" + unlocked);
+		this.unlocked = unlocked;
 		SaveUnlockStatus();
 	}
 
