@@ -10,11 +10,11 @@ namespace UnityEngine
 #pragma warning disable CS0660, CS0661
 	public class Object
 	{
-		bool destroyed;
+		internal bool destroyed;
 
 		public static T FindObjectOfType<T>() where T : Object
 		{
-			return GameObject.Live().OfType<T>().FirstOrDefault(o => !o.destroyed);
+			return GameObject.Live().OfType<T>().FirstOrDefault();
 		}
 
 		public static void Destroy(Object obj)
@@ -95,7 +95,7 @@ namespace UnityEngine
 
 		internal static IEnumerable<MonoBehaviour> Live()
 		{
-			return all.ToArray().Where(o => o.activeSelf).SelectMany(o => o.components.ToArray());
+			return all.ToArray().Where(o => o.activeSelf).SelectMany(o => o.components.Where(c => !c.destroyed).ToArray());
 		}
 	}
 
